@@ -1,0 +1,10 @@
+/*
+ * An empty MonoBehaviour with no fields or methods.
+ */
+using UnityEngine;
+
+public class GrandJacky : MonoBehaviour
+{
+   
+ 
+}
