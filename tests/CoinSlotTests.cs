@@ -38,6 +38,7 @@ public class CoinSlotTests : GameTest
         PlayerPrefs.DeleteKey("save00");
         Coins.ActiveSlots(0, "100");
         Assert.Equal("00", Coins.DataList[0]);
+        Assert.DoesNotContain("Cell0 shown", Output);
         for (int row = 1; row <= 5; row++)
         {
             GameManager.Instance.ExpNumber = row;
