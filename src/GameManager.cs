@@ -174,9 +174,9 @@ public class GameManager : MonoBehaviour
     public void Function_CountBonus()
     {
         runningBonusNumber += 1;
-        // The flag stops a second trigger while a directly entered coin round is active; the count
-        // itself still rises.
-        if(runningBonusNumber >= Bonus_ActiveNumber && !isDirectlyCoinFreeSpin)
+        // The flags stop a trigger while a coin round, direct or entered during free spins, is
+        // active; the count itself still rises.
+        if(runningBonusNumber >= Bonus_ActiveNumber && !isDirectlyCoinFreeSpin && !islongFreeSpin)
         {
             isDirectlyCoinFreeSpin = true;
             print("Test 12");

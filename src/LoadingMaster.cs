@@ -34,7 +34,9 @@ public class LoadingMaster : MonoBehaviour
         if (_instance != null)
         {
             Destroy(this);
+            return;
         }
+        _instance = this;
         DontDestroyOnLoad(this);
     }
     public void LoadScene(int sceneNumber)

@@ -96,6 +96,8 @@ public class SlotTests : GameTest
         Game.Coin_ActiveCount = 0;
         Game.Function_CountCoinss();
         Assert.Equal(0, Slot.freeSpinsLeft);
+        Game.Bonus_ActiveNumber = 1;
+        Game.Function_CountBonus();
         Game.CallingRuningFile();
         Wait(3.1f);
         Assert.True(Game.Camefromlongroute && Shown("Background_FreeSpins"));
