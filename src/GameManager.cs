@@ -168,7 +168,7 @@ public class GameManager : MonoBehaviour
     {
         print("CallingRuningFile " + isDirectlyCoinFreeSpin.ToString() + islongFreeSpin.ToString() + islongterm.ToString());
         // Runs as a coroutine so the win panel can stay up before the payout.
-        StartCoroutine(SetOkays());
+        StartCoroutine(EndCoinRound());
     }
 
     public void Function_CountBonus()
@@ -216,12 +216,11 @@ public class GameManager : MonoBehaviour
      /// happens. In each branch the amount is read from NewCoinSlot before Calling_DefaultSystem or
      /// Calling_FreeSystem changes the state, and the coins are added after that call.
      /// </summary>
-     IEnumerator SetOkays()
+     IEnumerator EndCoinRound()
      {
         int amountdetail;
         if (isDirectlyCoinFreeSpin)
         {
-            int Coinnumbers = NewCoinSlot.instance.Coincountdetail;
             amountdetail = NewCoinSlot.instance.amountadd;
             BackgroundDefine.instance.AccesstheBackWiningAmountPanel(amountdetail);
             SoundMasterController.Instance.PlayWiningSoundPanleSong();
@@ -241,7 +240,6 @@ public class GameManager : MonoBehaviour
             {
                 Camefromlongroute = true;
                 print("termdefine 1");
-                int Coinnumbers = NewCoinSlot.instance.Coincountdetail;
                 amountdetail = NewCoinSlot.instance.amountadd;
                 BackgroundDefine.instance.AccesstheBackWiningAmountPanel(amountdetail);
                 SoundMasterController.Instance.PlayWiningSoundPanleSong();
@@ -257,7 +255,6 @@ public class GameManager : MonoBehaviour
                 // Free spins ended without a coin round: SlotController's TakeWinFeatureGame runs
                 // and a fixed 3-second wait replaces WinningpanelHoldingTime.
                 print("termdefine 2");
-                int Coinnumbers = NewCoinSlot.instance.Coincountdetail;
                 amountdetail = NewCoinSlot.instance.amountadd;
                 SlotController.Instance.TakeWinFeatureGame();
                 yield return new WaitForSeconds(3);
@@ -276,8 +273,7 @@ public class GameManager : MonoBehaviour
     public void RecallingFreeSpins()
     {
         // The upper bound is exclusive, e.g. MinSpin 4 and MaxSpin 8 give a count from 4 to 7.
-        int randomnumber = Random.Range(MinSpin, MaxSpin);
-        TotalFreeSpin = randomnumber;
+        TotalFreeSpin = Random.Range(MinSpin, MaxSpin);
         islongterm = true;
         islongFreeSpin = false;
         isDirectlyCoinFreeSpin = false;
@@ -290,8 +286,7 @@ public class GameManager : MonoBehaviour
     /// Works like RecallingFreeSpins but with a count chosen by the caller, such as the shop.
     /// </summary>
     public void PurhcaseFreeSpin(int number) {
-        int randomnumber = number;
-        TotalFreeSpin = randomnumber;
+        TotalFreeSpin = number;
         islongterm = true;
         islongFreeSpin = false;
         isDirectlyCoinFreeSpin = false;
@@ -327,8 +322,8 @@ public class GameManager : MonoBehaviour
             case Slotselection.CoinsFreeSpin:
                 for (int i = 0; i < 5; i++)
                 {
-                    int randomnumberssssss = Random.Range(0,CoinSelectionBehaviour.Length);
-                    MainSelective[i].symbOrder = CoinSelectionBehaviour[randomnumberssssss].symbOrder;
+                    int randomIndex = Random.Range(0,CoinSelectionBehaviour.Length);
+                    MainSelective[i].symbOrder = CoinSelectionBehaviour[randomIndex].symbOrder;
                 }
                 break;
         }
