@@ -117,9 +117,9 @@ public class NewCoinSlot : MonoBehaviour
         // The key is "save" plus row plus index, e.g. ExpNumber 2 and number 1 give "save21". A
         // stored value equal to the key means the cell is already filled, so a repeat hit adds
         // nothing.
-        string values = "save" + GameManager.Instance.ExpNumber.ToString() + number.ToString();
-        print(PlayerPrefs.GetString(values) + " dala3detail " + values);
-        if (PlayerPrefs.GetString(values) == values)
+        string key = "save" + GameManager.Instance.ExpNumber.ToString() + number.ToString();
+        print(PlayerPrefs.GetString(key) + " dala3detail " + key);
+        if (PlayerPrefs.GetString(key) == key)
         {
             return;
         }
@@ -151,7 +151,7 @@ public class NewCoinSlot : MonoBehaviour
 
 
         }
-        print(PlayerPrefs.GetString(values) + " down dala 3" + values);
+        print(PlayerPrefs.GetString(key) + " down dala 3" + key);
         PlayerPrefs.SetString("save" + GameManager.Instance.ExpNumber.ToString() + number.ToString(), "save" + GameManager.Instance.ExpNumber.ToString() + number.ToString());
 
         // While the coin panel is open, each new coin calls FreeSpinGamePlanFromCoin(3, 1) on

@@ -30,8 +30,7 @@ public class VideoManager : MonoBehaviour
     {
         // Read once at start, so a 12.5 second clip ends the wait 12.5 seconds after the scene
         // begins.
-        float i = ((float)video_player.length);
-        yield return new WaitForSeconds(i);
+        yield return new WaitForSeconds((float)video_player.length);
         video_player.Stop();
         if(GoToNextLevel)
         {
